@@ -10,6 +10,10 @@ namespace SLSTreeFindExample
     /// </summary>
     public partial class MainForm : System.Windows.Forms.Form
     {
+        private SLSTreeFind.TreeFind treeFind1;
+        private System.Windows.Forms.TreeView tvwExample;
+        private System.ComponentModel.IContainer components;
+
         #region Constructors and Destructors
 
         public MainForm()
