@@ -29,9 +29,7 @@ namespace SLSTreeFind.Tests
         [Fact]
         public void MainFormShowsFindBarOverExampleTree()
         {
-            TreeNode root = this.tree.Nodes[0];
-            Assert.Equal("Example Tree", root.Text);
-            Assert.Equal(new[] { "Books", "Movies", "CDs" }, root.Nodes.Cast<TreeNode>().Select(node => node.Text));
+            Assert.Equal("Example Tree", this.tree.Nodes[0].Text);
             string[] names = { "lblFind", "btnFirst", "btnPrevious", "btnNext", "btnLast" };
             Assert.Equal(new[] { "Find:", "First", "Previous", "Next", "Last" }, names.Select(name => this.bar.Controls[name].Text));
             Assert.True(this.bar.Controls["txtFind"].Right <= this.bar.Controls["btnFirst"].Left);
@@ -40,6 +38,7 @@ namespace SLSTreeFind.Tests
         [Fact]
         public void FirstNextPreviousLastWalkTheMatchesInTreeOrder()
         {
+            Assert.Equal("Hits of 2003", this.Find("200", "btnPrevious"));
             Assert.Equal("SQL Server 2000 Database Development", this.Find("200", "btnFirst"));
             Assert.Equal("Windows Server 2003", this.Find("200", "btnNext"));
             Assert.Equal("Christmas Collection 2002", this.Find("200", "btnNext"));

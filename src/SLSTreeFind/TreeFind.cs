@@ -173,7 +173,7 @@ namespace SLSTreeFind
             ArrayList nodes = new ArrayList();
             this.AddNodes(this.FindTreeView.Nodes, nodes);
             int step = sender == this.btnFirst || sender == this.btnNext ? 1 : -1;
-            int start = sender == this.btnFirst ? 0 : sender == this.btnLast ? nodes.Count - 1 : nodes.IndexOf(this.FindTreeView.SelectedNode) + step;
+            int start = sender == this.btnFirst ? 0 : sender == this.btnLast || step < 0 && this.FindTreeView.SelectedNode == null ? nodes.Count - 1 : nodes.IndexOf(this.FindTreeView.SelectedNode) + step;
             StringComparison comparison = this.CaseSensitive ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
 
             for (int i = start; i >= 0 && i < nodes.Count; i += step)
