@@ -105,7 +105,7 @@ namespace SLSTreeFindExample
             this.MinimizeBox = false;
             this.Name = "MainForm";
             this.Text = "Tree Find Example";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.MainForm_Load);
             this.ResumeLayout(false);
 
         }
@@ -123,7 +123,7 @@ namespace SLSTreeFindExample
         
         }
 
-        private void Form1_Load(object sender, System.EventArgs e)
+        private void MainForm_Load(object sender, System.EventArgs e)
         {
             TreeNode tnRoot = new TreeNode("Example Tree");
 
@@ -145,7 +145,7 @@ namespace SLSTreeFindExample
             tnRoot.Nodes[2].Nodes.Add("Classic Rock");
 
             this.tvwExample.Nodes.Add(tnRoot);
-        } // Form1_Load()
+        } // MainForm_Load()
 
     }
 
